@@ -177,7 +177,7 @@ namespace ConfigToolViewModel
             List<FirewallRule> ruleListBlockingProcess = securityServices.FindFirewallRules(processName);
             foreach (FirewallRule fr in ruleListBlockingProcess)
             {
-                if (fr.action == FirewallRule.Action.BLOCK)
+                if (fr.action == FirewallRule.Action.Block)
                 {
                     ++ruleBlockCount;
                 }

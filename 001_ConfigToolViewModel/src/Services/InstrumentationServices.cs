@@ -112,7 +112,7 @@ namespace ConfigToolViewModel.Services
             List<Task> taskList = new List<Task>();
             foreach (var dev in devices)
             {
-                if (dev.GetState() != IDevice.State.STATE_RUNNING)
+                if (dev.GetState() != IDevice.State.STARTED)
                 {
                     // Devices are started in parallel; ones that are already running are left
                     // alone.
@@ -140,7 +140,7 @@ namespace ConfigToolViewModel.Services
             List<Task> taskList = new List<Task>();
             foreach (var dev in devices)
             {
-                if (dev.GetState() == IDevice.State.STATE_RUNNING)
+                if (dev.GetState() == IDevice.State.STARTED)
                 {
                     taskList.Add(new Task(() => dev.Stop()));
                     taskList.Last().Start();
