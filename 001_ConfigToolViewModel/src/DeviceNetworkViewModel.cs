@@ -52,8 +52,8 @@ namespace ConfigToolViewModel
             adapters = new ObservableCollection<NetworkAdapterModel>();
             activeDevices = new ObservableCollection<DeviceModel>();
 
-            // The candidate range is scanned once, at construction. Every adapter model built in
-            // GetAllAdapters shares this resolver.
+            // The candidate range is scanned again at every discovery, in GetAllAdapters. Every
+            // adapter model built there shares this resolver.
             addressResolver = new AddressResolver(GetAdapterAllValidAddresses());
         }
 
@@ -280,6 +280,7 @@ namespace ConfigToolViewModel
 
         private List<NetworkAdapterModel> GetAllAdapters()
         {
+            addressResolver.Rescan();
             return NetworkServices.GetAllUpNetworkAdapters().Select(x =>
                  new NetworkAdapterModel(x, addressResolver, Logger)).ToList();
         }

@@ -61,6 +61,7 @@ namespace ConfigToolViewModel.Tests
             DeviceModel first = viewModel.ActiveDevices[0];
             first.Name = "Master unit";
             first.IsMaster = true;
+            string addressToUse = viewModel.ActiveAdapter.AddressToUse;
 
             viewModel.DiscoverAllDevices();
 
@@ -68,6 +69,7 @@ namespace ConfigToolViewModel.Tests
             Assert.Equal("Master unit", viewModel.ActiveDevices[0].Name);
             Assert.True(viewModel.ActiveDevices[0].IsMaster);
             Assert.Null(viewModel.ActiveDevices[1].IsMaster);
+            Assert.Equal(addressToUse, viewModel.ActiveAdapter.AddressToUse);
         }
 
         [Fact]

@@ -12,5 +12,7 @@ namespace ConfigToolViewModel.Interfaces
         void Reserve(string address);
 
         List<string> GetAllAddresses();
+
+        void Rescan();
     }
 }

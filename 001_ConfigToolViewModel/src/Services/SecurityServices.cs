@@ -97,7 +97,7 @@ namespace ConfigToolViewModel.Services
             {
                 throw new ArgumentException("applicationFullPath must not be blank");
             }
-            if (applicationFullPath.Trim().Length == 0)
+            if (appName.Trim().Length == 0)
             {
                 throw new ArgumentException("appName must not be blank");
             }
