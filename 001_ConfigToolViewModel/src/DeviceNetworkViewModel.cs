@@ -199,10 +199,12 @@ namespace ConfigToolViewModel
             ProgressBarPercentage = 10;
             Adapters = new ObservableCollection<NetworkAdapterModel>(GetAllAdapters());
             // When no adapter is up, this returns early and ConnectedDevices and ActiveAdapter
-            // keep their previous values.
+            // keep their previous values; the action and progress are reset first.
             if (Adapters.Count == 0)
             {
                 Logger.AppendEntry("No network adapters found.", LogEntryModel.LogSeverity.ERROR);
+                IsActionInProgress = false;
+                ProgressBarPercentage = 0;
                 return;
             }
 

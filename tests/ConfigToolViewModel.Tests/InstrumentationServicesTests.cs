@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using ConfigToolViewModel.Services;
 using PritaTor.Instrumentation.NET;
 using Xunit;
@@ -41,6 +42,38 @@ namespace ConfigToolViewModel.Tests
 
             Assert.Equal(new[] { "SN-A>" }, Chains(InstrumentationServices.FindParentDevices(devices)));
             Assert.Equal(IDevice.State.STOPPED, devices[0].GetState());
+        }
+
+        [Fact]
+        public async Task AcquiringFromAPairWithTheWrongMasterEndsWithoutData()
+        {
+            Use(new[] { "2.0" }, Device("SN-A", "127.0.0.31"), Device("SN-B", "127.0.0.32", syncOut: "SN-A"));
+            var devices = Discover(new LoggerViewModel()).GetActiveDevices();
+            InstrumentationServices.StartDevices(devices, InstrumentationServices.FindLastFirmwarePackage());
+            var acquisition = InstrumentationServices.CreateAcquisition(devices[0], devices[1]);
+
+            var acquiring = Task.Run(() => InstrumentationServices.GetData(acquisition, 10));
+
+            Assert.Same(acquiring, await Task.WhenAny(acquiring, Task.Delay(TimeSpan.FromSeconds(5))));
+            Assert.Empty(await acquiring);
+            Assert.Equal(IAcquisition.StateEx.STATE_NOT_RUNNING, acquisition.GetStateEx());
+        }
+
+        [Fact]
+        public async Task TheThroughputIsMeasuredForFifteenSecondsEvenWhenAWaitSpansTheFifteenth()
+        {
+            Use(new[] { "2.0" }, Device("SN-A", "127.0.0.31"));
+            var devices = Discover(new LoggerViewModel()).GetActiveDevices();
+            InstrumentationServices.StartDevices(devices, InstrumentationServices.FindLastFirmwarePackage());
+            var acquisition = InstrumentationServices.SetupDataAcquisitionTest(devices[0], null);
+            // A cycle every 2 seconds: the waits end at 14 and 16 seconds.
+            acquisition.SetRate(0.5);
+
+            var measuring = Task.Run(() => InstrumentationServices.GetAcquisitionThroughput(acquisition));
+
+            Assert.Same(measuring, await Task.WhenAny(measuring, Task.Delay(TimeSpan.FromSeconds(30))));
+            Assert.InRange(await measuring, 0.4, 0.5);
+            Assert.Equal(IAcquisition.StateEx.STATE_NOT_RUNNING, acquisition.GetStateEx());
         }
 
         [Fact]

@@ -53,8 +53,8 @@ namespace ConfigToolViewModel.Command
         }
 
         /// <summary>
-        /// Runs on a worker thread. Errors from starting, acquiring or reordering are logged, and
-        /// the stop step and the reset of IsActionInProgress still run after the try block.
+        /// Runs on a worker thread. Errors from starting, acquiring, reordering or stopping are
+        /// logged, and the stop step and the reset of IsActionInProgress still run after them.
         /// </summary>
         void Worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -71,17 +71,21 @@ namespace ConfigToolViewModel.Command
 
                 worker.ReportProgress(50);
 
-                // Parent links are updated only when every device acquired data. One failed
-                // capture leaves IsMaster and the device order unchanged.
-                if (TestDataAcquisition())
+                // Parent links are updated, and success reported, only when every device acquired
+                // data. One failed capture leaves IsMaster, the device order and "Test error".
+                var allDevicesAcquired = TestDataAcquisition();
+                if (allDevicesAcquired)
                 {
                     UpdateParentDevices();
                 }
 
                 worker.ReportProgress(75);
 
-                DeviceNetworkViewModel.Logger.AppendEntry("Test success!", LogEntryModel.LogSeverity.GOOD);
-                DeviceNetworkViewModel.ActionNameInProgress = "Test success";
+                if (allDevicesAcquired)
+                {
+                    DeviceNetworkViewModel.Logger.AppendEntry("Test success!", LogEntryModel.LogSeverity.GOOD);
+                    DeviceNetworkViewModel.ActionNameInProgress = "Test success";
+                }
             }
             catch (Exception exception)
             {
@@ -90,9 +94,17 @@ namespace ConfigToolViewModel.Command
             }
 
             // Devices are stopped even after an error, so a failed test does not leave units
-            // running.
-            StopDevices();
-            UpdateDeviceModel();
+            // running. A failed stop is logged too, so the reset below still runs.
+            try
+            {
+                StopDevices();
+                UpdateDeviceModel();
+            }
+            catch (Exception exception)
+            {
+                DeviceNetworkViewModel.Logger.AppendEntry("Error during testing. \"" + exception.Message + "\"", LogEntryModel.LogSeverity.ERROR);
+                DeviceNetworkViewModel.ActionNameInProgress = "Test error";
+            }
 
             worker.ReportProgress(100);
 
@@ -316,16 +328,16 @@ namespace ConfigToolViewModel.Command
                 }
             }
 
-            // Wait wraps a task's failure in an AggregateException. The inner message is rethrown
-            // so the caller's log shows the device's own message.
+            // WaitAll waits for every device and gathers all failures in an AggregateException.
+            // The first inner message is rethrown so the caller's log shows the device's own
+            // message, and the AggregateException is kept as the inner exception.
             try
             {
-                foreach (var task in taskList)
-                    task.Wait();
+                Task.WaitAll(taskList.ToArray());
             }
             catch (Exception exception)
             {
-                throw new Exception(exception.InnerException.Message);
+                throw new Exception(exception.InnerException.Message, exception);
             }
         }
 
@@ -353,12 +365,11 @@ namespace ConfigToolViewModel.Command
 
             try
             {
-                foreach (var task in taskList)
-                    task.Wait();
+                Task.WaitAll(taskList.ToArray());
             }
             catch (Exception exception)
             {
-                throw new Exception(exception.InnerException.Message);
+                throw new Exception(exception.InnerException.Message, exception);
             }
         }
 

@@ -38,46 +38,48 @@ namespace ConfigToolViewModel.Services
             FileFullQualifiedName = Path.Combine(GetOutputFolder(), filename);
 
             var xmlSettings = new XmlWriterSettings() { Indent = true, NewLineChars = "\r\n" };
-            // Disposal is not guarded, so an exception while writing leaves the file handle open
-            // until Close or finalization.
-            XmlWriter writer = XmlWriter.Create(FileFullQualifiedName, xmlSettings);
-            writer.WriteStartDocument();
-            writer.WriteStartElement("Adapter");
-            writer.WriteAttributeString("Name", activeAdapter.Name);
-            writer.WriteStartElement("Ip");
-            writer.WriteString(activeAdapter.Ip);
-            writer.WriteEndElement();
-
-            writer.WriteStartElement("Devices");
-            // Count is taken from the list itself, so it always matches the number of Device
-            // elements written below.
-            writer.WriteAttributeString("Count", devices.Count.ToString());
-            foreach (var device in devices)
+            // The writer is disposed even when a write throws, so the file handle is released at
+            // once.
+            using (XmlWriter writer = XmlWriter.Create(FileFullQualifiedName, xmlSettings))
             {
-                writer.WriteStartElement("Device");
-                writer.WriteAttributeString("SerialNumber", device.SerialNumber);
-
-                writer.WriteStartElement("Name");
-                writer.WriteString(device.Name);
-                writer.WriteEndElement();
-
+                writer.WriteStartDocument();
+                writer.WriteStartElement("Adapter");
+                writer.WriteAttributeString("Name", activeAdapter.Name);
                 writer.WriteStartElement("Ip");
-                writer.WriteString(device.Ip);
+                writer.WriteString(activeAdapter.Ip);
                 writer.WriteEndElement();
 
-                writer.WriteStartElement("IsMaster");
-                // Boolean.ToString writes "True" or "False", so readers of the file must compare
-                // the text without regard to case.
-                writer.WriteString(device.IsMaster.ToString());
-                writer.WriteEndElement();
+                writer.WriteStartElement("Devices");
+                // Count is taken from the list itself, so it always matches the number of Device
+                // elements written below.
+                writer.WriteAttributeString("Count", devices.Count.ToString());
+                foreach (var device in devices)
+                {
+                    writer.WriteStartElement("Device");
+                    writer.WriteAttributeString("SerialNumber", device.SerialNumber);
 
-                writer.WriteEndElement();
+                    writer.WriteStartElement("Name");
+                    writer.WriteString(device.Name);
+                    writer.WriteEndElement();
+
+                    writer.WriteStartElement("Ip");
+                    writer.WriteString(device.Ip);
+                    writer.WriteEndElement();
+
+                    writer.WriteStartElement("IsMaster");
+                    // Boolean.ToString writes "True" or "False", so readers of the file must
+                    // compare the text without regard to case.
+                    writer.WriteString(device.IsMaster.ToString());
+                    writer.WriteEndElement();
+
+                    writer.WriteEndElement();
+                }
+
+                writer.WriteEndElement(); //Devices
+                writer.WriteEndElement(); //Adapter
+                writer.WriteEndDocument();
+                writer.Close();
             }
-
-            writer.WriteEndElement(); //Devices
-            writer.WriteEndElement(); //Adapter
-            writer.WriteEndDocument();
-            writer.Close();
         }
 
         private string GetOutputFolder()

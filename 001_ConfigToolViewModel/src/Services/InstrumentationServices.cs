@@ -122,16 +122,13 @@ namespace ConfigToolViewModel.Services
             }
             try
             {
-                foreach (Task task in taskList)
-                {
-                    task.Wait();
-                }
+                Task.WaitAll(taskList.ToArray());
             }
             catch (Exception e)
             {
-                // Task.Wait wraps failures in an AggregateException, so only the first inner
-                // message is kept and the rest of the failures are lost.
-                throw new Exception(e.InnerException.Message);
+                // Task.WaitAll waits for every task and gathers all failures in an
+                // AggregateException; the first inner message is shown and the rest kept inside.
+                throw new Exception(e.InnerException.Message, e);
             }
         }
 
@@ -148,23 +145,18 @@ namespace ConfigToolViewModel.Services
             }
             try
             {
-                foreach (Task task in taskList)
-                {
-                    task.Wait();
-                }
+                Task.WaitAll(taskList.ToArray());
             }
             catch (Exception e)
             {
-                throw new Exception(e.InnerException.Message);
+                throw new Exception(e.InnerException.Message, e);
             }
         }
 
         public static double GetAcquisitionThroughput(IAcquisition acquisition)
         {
 
-            // Elapsed.Seconds is only the seconds part of the time, so the loop ends when it reads
-            // exactly 15. If a single WaitForData call blocks past that whole second, the check
-            // misses it and waits for the next minute.
+            // The loop ends at the first result once 15 seconds have elapsed in all.
             int chrono_diagnostic_seconds = 15;
             acquisition.Start();
 
@@ -182,8 +174,9 @@ namespace ConfigToolViewModel.Services
                     result.Dispose();
                     throw new Exception(resultErrorStr.ToString());
                 }
+                result.Dispose();
 
-                if (chrono.Elapsed.Seconds == chrono_diagnostic_seconds)
+                if (chrono.Elapsed.TotalSeconds >= chrono_diagnostic_seconds)
                 {
                     break;
                 }
@@ -242,8 +235,9 @@ namespace ConfigToolViewModel.Services
                 }
 
                 // The acquisition keeps running until its state reports stopped, so cycles that
-                // are already waiting can still be added after the count is reached.
-                if (cycles.Count == nbCycles)
+                // are already waiting can still be added after the count is reached. A result
+                // without data, as when the pair has the wrong master, stops it too.
+                if (cycles.Count == nbCycles || result.status != IAcquisition.WaitForDataResultEx.Status.STATUS_DATA_READY)
                 {
                     StopAcquisition(acquisition);
                 }
@@ -371,9 +365,16 @@ namespace ConfigToolViewModel.Services
             var data = new List<ICycleData>();
             {
                 // Data counts as arriving only if some cycles come in within one second. On
-                // timeout the task keeps running in the background and data may still be empty.
-                return Task.Run(() => data = GetData(acquisition, maxNbCyclesToAcquire)).Wait(timeOutThreshold)
-                    && data.Count > 0;
+                // timeout the acquisition is stopped and the task awaited, so the caller may
+                // dispose the acquisition.
+                var task = Task.Run(() => data = GetData(acquisition, maxNbCyclesToAcquire));
+                if (!task.Wait(timeOutThreshold))
+                {
+                    StopAcquisition(acquisition);
+                    task.Wait();
+                    return false;
+                }
+                return data.Count > 0;
             }
         }
 

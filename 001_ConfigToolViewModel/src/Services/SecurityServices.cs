@@ -210,12 +210,15 @@ namespace ConfigToolViewModel.Services
         public List<string> GetRunningAntiviruses()
         {
             List<string> avList = new List<string>();
-            ManagementObjectSearcher wmiData = new ManagementObjectSearcher(wmipathstr, "SELECT * FROM AntivirusProduct");
-            foreach (ManagementObject virusChecker in wmiData.Get())
+            using (ManagementObjectSearcher wmiData = new ManagementObjectSearcher(wmipathstr, "SELECT * FROM AntivirusProduct"))
+            using (ManagementObjectCollection results = wmiData.Get())
             {
-                // The WMI object for each installed product has a displayName property; this query
-                // does not filter on whether the product is enabled.
-                avList.Add((string)virusChecker["displayName"]);
+                foreach (ManagementObject virusChecker in results)
+                {
+                    // The WMI object for each installed product has a displayName property; this
+                    // query does not filter on whether the product is enabled.
+                    avList.Add((string)virusChecker["displayName"]);
+                }
             }
             return avList;
         }
@@ -223,14 +226,17 @@ namespace ConfigToolViewModel.Services
         public List<string> GetEnabledRunningAntiSpywares()
         {
             List<string> asSoftList = new List<string>();
-            ManagementObjectSearcher wmiData = new ManagementObjectSearcher(wmipathstr, "SELECT * FROM AntiSpywareProduct");
-            foreach (ManagementObject checker in wmiData.Get())
+            using (ManagementObjectSearcher wmiData = new ManagementObjectSearcher(wmipathstr, "SELECT * FROM AntiSpywareProduct"))
+            using (ManagementObjectCollection results = wmiData.Get())
             {
-                // The cast throws if productEnabled is absent or is not a boolean on this WMI
-                // provider.
-                if ((bool)checker["productEnabled"])
+                foreach (ManagementObject checker in results)
                 {
-                    asSoftList.Add((string)checker["displayName"]);
+                    // The cast throws if productEnabled is absent or is not a boolean on this WMI
+                    // provider.
+                    if ((bool)checker["productEnabled"])
+                    {
+                        asSoftList.Add((string)checker["displayName"]);
+                    }
                 }
             }
             return asSoftList;
@@ -239,12 +245,15 @@ namespace ConfigToolViewModel.Services
         public List<string> GetEnabledRunningFirewalls()
         {
             List<string> fwList = new List<string>();
-            ManagementObjectSearcher wmiData = new ManagementObjectSearcher(wmipathstr, "SELECT * FROM FirewallProduct");
-            foreach (ManagementObject fw in wmiData.Get())
+            using (ManagementObjectSearcher wmiData = new ManagementObjectSearcher(wmipathstr, "SELECT * FROM FirewallProduct"))
+            using (ManagementObjectCollection results = wmiData.Get())
             {
-                if ((bool)fw["enabled"])
+                foreach (ManagementObject fw in results)
                 {
-                    fwList.Add((string)fw["displayName"]);
+                    if ((bool)fw["enabled"])
+                    {
+                        fwList.Add((string)fw["displayName"]);
+                    }
                 }
             }
             return fwList;
