@@ -140,14 +140,15 @@ namespace Minoza.DataComponent.ProcessConfiguration
 
             // Only the first id of each snapshot is described, which matches the
             // one-id-per-collection rule in Validate. If a collection is empty, First throws.
+            var groupContextIds = new List<string>();
+            params1.Add("GroupId, ContextId", groupContextIds);
             for (var i = 0; i < IDs.Count; i++)
             {
                 var c = IDs[i].ReadOnlySnapshot().First();
                 var g = GroupIds[i];
-                // Every entry uses the same dictionary key, so Add throws ArgumentException as
-                // soon as there are two or more IDs. With a single entry, IDs[0] holding context 3
-                // and GroupIds[0] equal to 1 give the value "1, 3".
-                params1.Add("GroupId, ContextId", new[] { $"{g}, {c}" });
+                // Every entry goes under the same dictionary key, one value each. IDs[0] holding
+                // context 3 and GroupIds[0] equal to 1 give the value "1, 3".
+                groupContextIds.Add($"{g}, {c}");
             }
 
             return new SerializableDescription(name, params1);

@@ -82,9 +82,9 @@ namespace Minoza.DataComponent.ProcessConfiguration
             {
                 lock (_lock)
                 {
-                    // The live list is returned, not a copy; readers who hold it after the lock is
-                    // released can see the setter clear and refill it.
-                    return _encoderDefinitions;
+                    // A copy is returned, so a reader never sees the setter clear and refill the
+                    // list, and assigning it back to this property keeps its definitions.
+                    return _encoderDefinitions.ToList();
                 }
             }
             set
@@ -98,8 +98,8 @@ namespace Minoza.DataComponent.ProcessConfiguration
                     {
                         throw new ArgumentNullException();
                     }
-                    // Clearing and refilling the existing list keeps the same instance, which is
-                    // the one previously handed out by the getter.
+                    // Clearing and refilling the existing list keeps the same instance, which the
+                    // getter only hands out as copies.
                     _encoderDefinitions.Clear();
                     _encoderDefinitions.AddRange(value);
                 }
@@ -309,10 +309,10 @@ namespace Minoza.DataComponent.ProcessConfiguration
     internal class SharedPosition : Position
     {
         /// <summary>
-        /// The unit is always forced to PatchIndex, whatever the unit of the source; the
-        /// constructors are only called after ValidatePosition has run.
+        /// The unit is the source's, so Validate still rejects bounds in another unit than
+        /// PatchIndex.
         /// </summary>
-        internal SharedPosition(Position source) : base(source.Index, PositionUnitType.PatchIndex)
+        internal SharedPosition(Position source) : base(source.Index, source.Unit)
         {
         }
 
