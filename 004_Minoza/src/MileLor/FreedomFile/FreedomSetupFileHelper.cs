@@ -39,6 +39,7 @@ namespace MileLor.FreedomFile
         internal FreedomSetupFileHelper(IUltrasoundController ultrasondController, IBusinessCore businessCore, string defaultFileName)
         {
             _ultrasoundController = ultrasondController;
+            _acquisitionController = ultrasondController?.AcquisitionController;
             _businessCore = businessCore;
             _defaultFileName = defaultFileName;
         }
@@ -49,8 +50,7 @@ namespace MileLor.FreedomFile
         {
             ultrasoundController.ThrowIfNull("ultrasoundController");
             _ultrasoundController = ultrasoundController;
-            // The acquisition controller is only assigned here, so applying a setup before this
-            // call has no acquisition controller to scope with.
+            // The acquisition controller follows the ultrasound controller, as in the constructor.
             _acquisitionController = ultrasoundController.AcquisitionController;
         }
 

@@ -46,10 +46,17 @@ namespace Minoza.FileAccess
 
         public bool KeyExists(String section, String key)
         {
-            string val = InternalReadValue(section, key, IniPath);
-            // An empty value reads as zero length from the API, which makes the reader throw, so
-            // an empty key ends in an exception rather than false.
-            return val.Length > 0;
+            // An absent key or an empty value reads as zero length from the API, which makes the
+            // reader throw; that answers false.
+            try
+            {
+                string val = InternalReadValue(section, key, IniPath);
+                return val.Length > 0;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
         }
 
         static string InternalReadValue(string section, string key, string filePath, string defaultValue = "")

@@ -54,10 +54,10 @@ namespace Minoza.FileAccess.FreedomFile
                 // underlyingSystem.GetInterfaceMap can throw an exception
                 catch (Exception ex)
                 {
-                    // GetInterfaceMap throws when the type does not implement T; only that
-                    // message, in English or French, is treated as "no match" and anything else is
+                    // GetInterfaceMap throws ArgumentException, in any UI language, when the type
+                    // does not implement T; that is treated as "no match" and anything else is
                     // rethrown.
-                    if (ex.Message != "Interface not found." && ex.Message != "Interface introuvable.") // We want to manage the FR and EN message
+                    if (!(ex is ArgumentException))
                     {
                         throw;
                     }

@@ -25,8 +25,8 @@ namespace Minoza.FileAccess.FreedomFile.ExtensibleFileDataSupport
             // Capped at 4 GiB or at the file library's limit, whichever is smaller.
             long MaximumValueForAllOS = Math.Min(4L * 1024L * 1024L * 1024L, ExtensibleFile.MaximumFileCapacity);
 
-            // The Max with 4 GiB cancels the cap above, so the result is always exactly 4 GiB.
-            MaximumFileCapacity = Math.Max(
+            // The Min with 4 GiB keeps the cap above.
+            MaximumFileCapacity = Math.Min(
                 (long)4 * 1024 * 1024 * 1024,
                 MaximumValueForAllOS);
         }

@@ -270,7 +270,8 @@ namespace Minoza.FileAccess.FreedomFile.X3FileAdapter
         private void SavaDataFile(X3DataSection x3DataSection, X3SetupSection x3SetupSection, string saveDestinationFullPath)
         {
             // The path is captured before closing because CloseFile sets the helper's file to
-            // null.
+            // null. Without an open data file there is nothing to save.
+            _rawCycleDataFileHelper.CurrentFile.ThrowIfNull("No data file is open to save.");
             var sourceFileFullPath = _rawCycleDataFileHelper.CurrentFile.Path;
             SaveDataFilePreconditions(x3DataSection, x3SetupSection, out File.Setup setup);
 

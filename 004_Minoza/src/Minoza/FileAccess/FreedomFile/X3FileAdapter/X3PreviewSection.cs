@@ -39,11 +39,11 @@ namespace Minoza.FileAccess.FreedomFile.X3FileAdapter
 
         public void SetFilePreviewInformation(BusinessSetup businessSetup, ModelSetup modelSetup)
         {
-            // The error is reported but the method does not return, so a null argument then fails
-            // when it is dereferenced.
+            // The error is reported and the preview is left as it was.
             if (businessSetup == null || modelSetup == null)
             {
                 FileAccessHelper.InvokeFileError(FileErrorType.InvalidSetup, new Exception(("Business section or model section is null. It is not possible to generate a preview.")));
+                return;
             }
 
             SaveDateTime = modelSetup.GeneralDisplay.SaveDateTime;
