@@ -58,8 +58,8 @@ public class IInspectionMethodPhasedArray : IInspectionMethod {
   }
 
   /// <summary>
-  /// Returns the probe typed by its native kind. The wrapper does not own the pointer, unlike the
-  /// beam set and position getters.
+  /// Returns the probe typed by its native kind. The wrapper owns the pointer, as with the beam
+  /// set and position getters.
   /// </summary>
   public virtual IProbe GetProbe() {
     IntPtr cPtr = StorageSWIGPINVOKE.IInspectionMethodPhasedArray_GetProbe(swigCPtr);
@@ -72,11 +72,11 @@ public class IInspectionMethodPhasedArray : IInspectionMethod {
       // The conventional case is still recognised here, even though the setters below accept only
       // array probes.
       case ProbeType.Conventional:
-        return new IProbeConventional(cPtr, false);
+        return new IProbeConventional(cPtr, true);
       case ProbeType.RectangularArray:
-        return new IProbeRectangularArray(cPtr, false);
+        return new IProbeRectangularArray(cPtr, true);
       case ProbeType.DualRectangularArray:
-        return new IProbeDualRectangularArray(cPtr, false);
+        return new IProbeDualRectangularArray(cPtr, true);
       // Unknown throws. Unlisted values return null.
       case ProbeType.Unknown:
         throw new System.InvalidCastException("Bad cast of probe type.");

@@ -39,8 +39,8 @@ public class IInspectionMethodTotalFocusing : IInspectionMethod {
 
   /// <summary>
   /// The pending-exception check runs before any wrapper exists, and the native type code picks the
-  /// wrapper class. The wrappers get cMemoryOwn false, so their own Dispose never deletes cPtr.
-  /// Only the upcast pointer that each base receives is owned.
+  /// wrapper class. The wrappers get cMemoryOwn true, so their own Dispose deletes cPtr, as each
+  /// base deletes the upcast pointer it receives.
   /// </summary>
   public virtual IProbe GetProbe() {
     IntPtr cPtr = StorageSWIGPINVOKE.IInspectionMethodTotalFocusing_GetProbe(swigCPtr);
@@ -51,11 +51,11 @@ public class IInspectionMethodTotalFocusing : IInspectionMethod {
     ProbeType returnType = (ProbeType)StorageSWIGPINVOKE.GetProbeType(new HandleRef(null, cPtr));
        switch(returnType) {
        case ProbeType.Conventional:
-    return new IProbeConventional(cPtr, false);
+    return new IProbeConventional(cPtr, true);
        case ProbeType.RectangularArray:
-    return new IProbeRectangularArray(cPtr, false);
+    return new IProbeRectangularArray(cPtr, true);
        case ProbeType.DualRectangularArray:
-    return new IProbeDualRectangularArray(cPtr, false);
+    return new IProbeDualRectangularArray(cPtr, true);
        case ProbeType.Unknown:
          // Unknown is treated as an error, whereas a code outside the listed members returns null.
          throw new InvalidCastException("Bad cast of probe type.");

@@ -39,8 +39,8 @@ public class IProbeConventional : IProbe {
   }
 
   /// <summary>
-  /// Same dispatch as IProbe.GetWedge. The native transducer type picks a non-owning wrapper, and
-  /// the pending error is checked before the null test.
+  /// Same dispatch as IProbe.GetWedge, except that the wrapper that the native transducer type picks
+  /// owns the returned pointer. The pending error is checked before the null test.
   /// </summary>
   public virtual ITransducer GetTransducer() {
     IntPtr cPtr = StorageSWIGPINVOKE.IProbeConventional_GetTransducer__SWIG_0(swigCPtr);
@@ -48,11 +48,11 @@ public class IProbeConventional : IProbe {
     if (cPtr == IntPtr.Zero) return null;
     switch ((TransducerType)StorageSWIGPINVOKE.GetTransducerType(new HandleRef(null, cPtr))) {
       case TransducerType.ConventionalRound:
-        return new ITransducerConventionalRound(cPtr, false);
+        return new ITransducerConventionalRound(cPtr, true);
       case TransducerType.ConventionalRectangular:
-        return new ITransducerConventionalRectangular(cPtr, false);
+        return new ITransducerConventionalRectangular(cPtr, true);
       case TransducerType.RectangularArray:
-        return new ITransducerRectangularArray(cPtr, false);
+        return new ITransducerRectangularArray(cPtr, true);
       case TransducerType.Unknown:
         // Unknown throws. An unlisted value returns null and looks the same as having no
         // transducer.
