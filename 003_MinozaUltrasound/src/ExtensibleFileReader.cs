@@ -56,12 +56,18 @@ namespace Minoza.Ultrasound
 
             // Either setup stays null when its section is missing or parsing fails; parse errors
             // are discarded.
-            BusinessSetup = ReadBusinessSetup();
-            ModelSetup = ReadModelSetup();
-
-            // The file was opened with FileShare.None, so it must be released here or the later
-            // reopen in OpenRawCycleStream would collide with this handle.
-            _extFile?.Dispose();
+            try
+            {
+                BusinessSetup = ReadBusinessSetup();
+                ModelSetup = ReadModelSetup();
+            }
+            finally
+            {
+                // The file was opened with FileShare.None, so it must be released here, even when
+                // a read throws, or the later reopen in OpenRawCycleStream would collide with this
+                // handle.
+                _extFile?.Dispose();
+            }
         }
 
         /// <summary>
