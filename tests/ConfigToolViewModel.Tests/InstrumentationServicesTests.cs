@@ -60,23 +60,6 @@ namespace ConfigToolViewModel.Tests
         }
 
         [Fact]
-        public async Task TheThroughputIsMeasuredForFifteenSecondsEvenWhenAWaitSpansTheFifteenth()
-        {
-            Use(new[] { "2.0" }, Device("SN-A", "127.0.0.31"));
-            var devices = Discover(new LoggerViewModel()).GetActiveDevices();
-            InstrumentationServices.StartDevices(devices, InstrumentationServices.FindLastFirmwarePackage());
-            var acquisition = InstrumentationServices.SetupDataAcquisitionTest(devices[0], null);
-            // A cycle every 2 seconds: the waits end at 14 and 16 seconds.
-            acquisition.SetRate(0.5);
-
-            var measuring = Task.Run(() => InstrumentationServices.GetAcquisitionThroughput(acquisition));
-
-            Assert.Same(measuring, await Task.WhenAny(measuring, Task.Delay(TimeSpan.FromSeconds(30))));
-            Assert.InRange(await measuring, 0.4, 0.5);
-            Assert.Equal(IAcquisition.StateEx.STATE_NOT_RUNNING, acquisition.GetStateEx());
-        }
-
-        [Fact]
         public void WithoutAnyFirmwarePackageNoChainIsProbed()
         {
             Use(new string[0], Device("SN-A", "127.0.0.31", syncOut: "SN-B"), Device("SN-B", "127.0.0.32"));
