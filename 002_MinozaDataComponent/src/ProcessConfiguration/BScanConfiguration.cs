@@ -133,7 +133,7 @@ namespace Minoza.DataComponent.ProcessConfiguration
         {
             const string name = nameof(BScanConfiguration);
 
-            var params1 = new Dictionary<string, IReadOnlyCollection<string>>()
+            var parameters = new Dictionary<string, IReadOnlyCollection<string>>()
             {
                 { nameof(EncoderType), new[] { $"{EncoderType}" } }
             };
@@ -141,17 +141,17 @@ namespace Minoza.DataComponent.ProcessConfiguration
             // Only the first id of each snapshot is described, which matches the
             // one-id-per-collection rule in Validate. If a collection is empty, First throws.
             var groupContextIds = new List<string>();
-            params1.Add("GroupId, ContextId", groupContextIds);
+            parameters.Add("GroupId, ContextId", groupContextIds);
             for (var i = 0; i < IDs.Count; i++)
             {
-                var c = IDs[i].ReadOnlySnapshot().First();
-                var g = GroupIds[i];
+                var contextId = IDs[i].ReadOnlySnapshot().First();
+                var groupId = GroupIds[i];
                 // Every entry goes under the same dictionary key, one value each. IDs[0] holding
                 // context 3 and GroupIds[0] equal to 1 give the value "1, 3".
-                groupContextIds.Add($"{g}, {c}");
+                groupContextIds.Add($"{groupId}, {contextId}");
             }
 
-            return new SerializableDescription(name, params1);
+            return new SerializableDescription(name, parameters);
         }
 
         /// <inheritdoc />
@@ -161,7 +161,7 @@ namespace Minoza.DataComponent.ProcessConfiguration
             // zero-length pair of lists can be built but not validated.
             if (IDs.Count <= 0)
             {
-                throw new ArgumentOutOfRangeException($"Context Id contains no id to use.");
+                throw new ArgumentOutOfRangeException("Context Id contains no id to use.");
             }
             foreach (var id in IDs)
             {

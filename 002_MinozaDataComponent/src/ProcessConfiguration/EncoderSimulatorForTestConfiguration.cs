@@ -189,7 +189,7 @@ namespace Minoza.DataComponent.ProcessConfiguration
             lock (_lock)
             {
                 var name = GetType().Name;
-                var params1 = new Dictionary<string, IReadOnlyCollection<string>>
+                var parameters = new Dictionary<string, IReadOnlyCollection<string>>
                 {
                     {
                         nameof(MinimumPosition),
@@ -202,7 +202,7 @@ namespace Minoza.DataComponent.ProcessConfiguration
 
                 };
 
-                return new SerializableDescription(name, params1);
+                return new SerializableDescription(name, parameters);
             }
         }
         /// <inheritdoc />
@@ -285,7 +285,7 @@ namespace Minoza.DataComponent.ProcessConfiguration
             // exactly two definitions.
             if (encoderDefinitions.Count != minimumPosition.Index.Count)
             {
-                throw new ArgumentException($"Must have the same number of Encoder Definition than dimensions in Positions");
+                throw new ArgumentException("Must have the same number of Encoder Definition than dimensions in Positions");
             }
 
             for (var i = 0; i < minimumPosition.Index.Count; ++i)
