@@ -104,7 +104,7 @@ namespace Minoza.Ultrasound
             long cacheSize = Math.Min(sectionSize, requestedCacheSize);
             cacheSize = Math.Max(cacheSize, Environment.SystemPageSize);
             // Caps the size to Int32.MaxValue, which is then rounded down to a page multiple.
-            cacheSize = Math.Min(cacheSize, 2147483647);
+            cacheSize = Math.Min(cacheSize, int.MaxValue);
             cacheSize = roundDown(cacheSize, Environment.SystemPageSize);
             return cacheSize;
         }
