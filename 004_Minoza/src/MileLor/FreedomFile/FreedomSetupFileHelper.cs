@@ -36,10 +36,10 @@ namespace MileLor.FreedomFile
         #endregion
 
         #region Constructor
-        internal FreedomSetupFileHelper(IUltrasoundController ultrasondController, IBusinessCore businessCore, string defaultFileName)
+        internal FreedomSetupFileHelper(IUltrasoundController ultrasoundController, IBusinessCore businessCore, string defaultFileName)
         {
-            _ultrasoundController = ultrasondController;
-            _acquisitionController = ultrasondController?.AcquisitionController;
+            _ultrasoundController = ultrasoundController;
+            _acquisitionController = ultrasoundController?.AcquisitionController;
             _businessCore = businessCore;
             _defaultFileName = defaultFileName;
         }
@@ -93,22 +93,22 @@ namespace MileLor.FreedomFile
 
             // A single missing half only records a validation entry; validation of the other half
             // still runs.
-            if ((freedomSetupSection.BusinessSetup == null))
+            if (freedomSetupSection.BusinessSetup == null)
             {
                 openResult.BusinessValidation.Add(BusinessValidationType.SetupFoundationForBusinessToInitialize);
             }
 
-            if ((freedomSetupSection.ModelSetup == null))
+            if (freedomSetupSection.ModelSetup == null)
             {
                 openResult.PresenterValidation.Add(ValidationType.BothBusinessAndControllerSetup);
             }
 
-            if ((freedomSetupSection.BusinessSetup == null) && (freedomSetupSection.ModelSetup == null))
+            if (freedomSetupSection.BusinessSetup == null && freedomSetupSection.ModelSetup == null)
             {
                 return false;
             }
 
-            if ((freedomSetupSection.BusinessSetup != null))
+            if (freedomSetupSection.BusinessSetup != null)
             {
                 var resultValidations = _businessCore.ValidateSetup(freedomSetupSection.BusinessSetup);
                 foreach (var validation in resultValidations)
@@ -117,7 +117,7 @@ namespace MileLor.FreedomFile
                 }
             }
 
-            if ((freedomSetupSection.ModelSetup != null))
+            if (freedomSetupSection.ModelSetup != null)
             {
                 // Assignment rather than add, so the missing-model entry added above is kept only
                 // when the model setup is null.
@@ -187,7 +187,7 @@ namespace MileLor.FreedomFile
             // Adjustments do not block this; only validation entries do.
             if (!openResult.BusinessValidation.Any() && !openResult.PresenterValidation.Any())
             {
-                var lastSetupfilePath = System.IO.Path.Combine(fullPath, fileName);
+                var lastSetupFilePath = System.IO.Path.Combine(fullPath, fileName);
                 // Loading the default setup clears the last-setup record instead of pointing it at
                 // the default file.
                 if (IsDefaultSetup(fileName))
@@ -196,7 +196,7 @@ namespace MileLor.FreedomFile
                 }
                 else
                 {
-                    File.SaveSetupInformation(_ultrasoundController.StorageController.StorageLocations.GetSetupStorageLocation().FullPath, lastSetupfilePath, LocationTypes.Network.ToString());
+                    File.SaveSetupInformation(_ultrasoundController.StorageController.StorageLocations.GetSetupStorageLocation().FullPath, lastSetupFilePath, LocationTypes.Network.ToString());
                 }
             }
         }

@@ -45,7 +45,7 @@ namespace MileLor.FreedomFile
             get { return _acquisitionController; }
         }
 
-        internal State CurrentSate
+        internal State CurrentState
         {
             get { return _statemachine.CurrentState; }
         }
@@ -124,16 +124,15 @@ namespace MileLor.FreedomFile
         /// </summary>
         internal void ApplyPatchBySettingAnEmptyCollectionConfiguration()
         {
-            var dataPipeline = _dataPipeline;
-            var collection = dataPipeline.CreateDataConfigurationCollection();
-            dataPipeline.SetConfigurationCollection(collection);
+            var collection = _dataPipeline.CreateDataConfigurationCollection();
+            _dataPipeline.SetConfigurationCollection(collection);
         }
 
         /// <summary>
         /// Only acquisition and analysis modes allow file manipulation; any other mode logs the
         /// message, raises the not-allowed notification and returns false.
         /// </summary>
-        internal bool IsCurrentSateAnalysisOrAcquisition(string errorMessage, State currentState)
+        internal bool IsCurrentStateAnalysisOrAcquisition(string errorMessage, State currentState)
         {
             switch (currentState)
             {

@@ -75,11 +75,11 @@ namespace MileLor.FreedomFile
             sourceLocation.ThrowIfNull("sourceLocation");
 
             FileAccessHelper.ValidateLocationType(locationTypeWanted, sourceLocation, _openResult);
-            var currentState = _freedomStackHelper.CurrentSate;
+            var currentState = _freedomStackHelper.CurrentState;
 
             // A wrong mode is recorded but does not stop the checks below, so all errors are
             // reported together.
-            if (!_freedomStackHelper.IsCurrentSateAnalysisOrAcquisition($"It is not possible to load a setup into current mode :  {currentState}", currentState))
+            if (!_freedomStackHelper.IsCurrentStateAnalysisOrAcquisition($"It is not possible to load a setup into current mode :  {currentState}", currentState))
             {
                 _openResult.OpenError.Add(FileErrorType.ManipulationNotAllowed);
             }
@@ -95,15 +95,15 @@ namespace MileLor.FreedomFile
             FullPath = fullPath;
             // The extension keeps its dot and its case, so keys must match exactly, e.g. ".x3"
             // differs from ".X3".
-            var fileExtensions = Path.GetExtension(fileName) ?? string.Empty;
-            if (!_formatHandlers.ContainsKey(fileExtensions))
+            var fileExtension = Path.GetExtension(fileName) ?? string.Empty;
+            if (!_formatHandlers.ContainsKey(fileExtension))
             {
                 _openResult.OpenError.Add(FileErrorType.UnsupportedType);
             }
 
             else
             {
-                FormatHandler = _formatHandlers[fileExtensions];
+                FormatHandler = _formatHandlers[fileExtension];
                 try
                 {
                     // Still tried when the file was reported missing; the resulting failure lands

@@ -82,9 +82,9 @@ namespace Minoza.FileAccess.FreedomFile
 
         public IDataSection FindDataSection()
         {
-            var setupSection = FileSectionList.Where(x => x.GetType() == typeof(X3FileAdapter.X3DataSection)).ToList();
-            if (!setupSection.Any()) { return null; }
-            return (IDataSection)setupSection.First();
+            var dataSection = FileSectionList.Where(x => x.GetType() == typeof(X3FileAdapter.X3DataSection)).ToList();
+            if (!dataSection.Any()) { return null; }
+            return (IDataSection)dataSection.First();
         }
         #endregion
 

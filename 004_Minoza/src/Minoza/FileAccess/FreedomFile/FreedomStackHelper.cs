@@ -17,7 +17,7 @@ namespace Minoza.FileAccess.FreedomFile
     internal class FreedomStackHelper
     {
         /// <summary>
-        /// Null until UltrasoundController is set; StartAcquisition, GoToAnalysis and CurrentSate
+        /// Null until UltrasoundController is set; StartAcquisition, GoToAnalysis and CurrentState
         /// throw NullReferenceException before that.
         /// </summary>
         private IStateMachine _stateMachine;
@@ -58,9 +58,9 @@ namespace Minoza.FileAccess.FreedomFile
         internal IAcquisitionController AcquisitionController => _acquisitionController;
 
         /// <summary>
-        /// Gets current sate.
+        /// Gets current state.
         /// </summary>
-        internal State CurrentSate => ((IReadOnlyStateMachine)_stateMachine).CurrentState;
+        internal State CurrentState => ((IReadOnlyStateMachine)_stateMachine).CurrentState;
 
         /// <summary>
         /// Gets the current data placement type from business, except in case there no business object available (f.e. during device verification).
@@ -157,11 +157,10 @@ namespace Minoza.FileAccess.FreedomFile
         /// </summary>
         internal void ApplyPatchBySettingAnEmptyCollectionConfiguration()
         {
-            var pipeline = _dataPipeline;
             // A fresh empty collection replaces whatever configuration the pipeline held for the
             // previous device.
-            var collection = pipeline.CreateDataConfigurationCollection();
-            pipeline.SetConfigurationCollection(collection);
+            var collection = _dataPipeline.CreateDataConfigurationCollection();
+            _dataPipeline.SetConfigurationCollection(collection);
         }
 
         /// <summary>
@@ -170,7 +169,7 @@ namespace Minoza.FileAccess.FreedomFile
         /// <param name="errorMessage">Error message to log in case the business is not at the expected state</param>
         /// <param name="currentState">Current state to determine if we are in acquisition or analysis</param>
         /// <returns>True if the state is analysis or acquisition and false otherwise</returns>
-        internal bool IsCurrentSateAnalysisOrAcquisition(string errorMessage, State currentState)
+        internal bool IsCurrentStateAnalysisOrAcquisition(string errorMessage, State currentState)
         {
             // errorMessage is used only on the failure path; callers should stop the file
             // operation when this returns false.

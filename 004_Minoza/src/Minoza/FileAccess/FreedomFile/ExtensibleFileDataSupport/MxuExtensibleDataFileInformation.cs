@@ -23,12 +23,7 @@ namespace Minoza.FileAccess.FreedomFile.ExtensibleFileDataSupport
             DataFileExtensionSupported.Add(".odat_temp");
 
             // Capped at 4 GiB or at the file library's limit, whichever is smaller.
-            long MaximumValueForAllOS = Math.Min(4L * 1024L * 1024L * 1024L, ExtensibleFile.MaximumFileCapacity);
-
-            // The Min with 4 GiB keeps the cap above.
-            MaximumFileCapacity = Math.Min(
-                (long)4 * 1024 * 1024 * 1024,
-                MaximumValueForAllOS);
+            MaximumFileCapacity = Math.Min(4L * 1024L * 1024L * 1024L, ExtensibleFile.MaximumFileCapacity);
         }
 
         public static ExtensibleFile.ExtensibleFileType ExtensibleFileType()

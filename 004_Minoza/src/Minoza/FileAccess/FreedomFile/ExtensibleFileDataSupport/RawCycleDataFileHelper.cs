@@ -77,8 +77,6 @@ namespace Minoza.FileAccess.FreedomFile.ExtensibleFileDataSupport
                 throw new ArgumentException("The provided data file extension is not supported.");
             }
 
-            string filePath = fullFilePath;
-
             // An opened file is never replaced silently; it must be closed first. A file that
             // exists but is closed is disposed.
             if (_file != null)
@@ -92,9 +90,9 @@ namespace Minoza.FileAccess.FreedomFile.ExtensibleFileDataSupport
             // CheckSum32 is used for every data file this helper opens.
             _file = new ExtensibleFile(_type, ChecksumType.CheckSum32, false);
 
-            using (FreedomFileAccess.DiagnosticInstance.Scope($"Open the rawCycleData file by FreedomFileAccess. The file path is {filePath} .", nameof(OpenFile)))
+            using (FreedomFileAccess.DiagnosticInstance.Scope($"Open the rawCycleData file by FreedomFileAccess. The file path is {fullFilePath} .", nameof(OpenFile)))
             {
-                _file.Open(filePath, fileOpenMode, memoryCapacity);
+                _file.Open(fullFilePath, fileOpenMode, memoryCapacity);
             }
 
             // The data section is given the new file only after Open succeeds; it disposes its

@@ -137,7 +137,7 @@ namespace Minoza.FileAccess.FreedomFile.X3FileAdapter
             using (FreedomFileAccess.DiagnosticInstance.Scope("Open-Read and Close the following file by FreedomFileAccess : " + path, "ReadSetup"))
             {
                 // Static read; it does not touch the currently open data file.
-                setup = Minoza.FileAccess.X3File.File.ReadSetup(path);
+                setup = File.ReadSetup(path);
             }
 
             return setup;

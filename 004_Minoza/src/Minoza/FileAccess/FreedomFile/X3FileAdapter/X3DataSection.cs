@@ -165,14 +165,13 @@ namespace Minoza.FileAccess.FreedomFile.X3FileAdapter
         /// </summary>
         private static long BestCacheSize(long sectionSize, long requestedCacheSize)
         {
-            var intMaxValueUsed = (long) int.MaxValue;
             var cacheSizeFromCurrentSectionSize = Math.Min(sectionSize, requestedCacheSize);
             var atLeastTheSystemMemoryPageSize = Math.Max(cacheSizeFromCurrentSectionSize, Environment.SystemPageSize);
-            var notMoreThanInt32Value = Math.Min(atLeastTheSystemMemoryPageSize, intMaxValueUsed);
+            var notMoreThanInt32Value = Math.Min(atLeastTheSystemMemoryPageSize, int.MaxValue);
 
             // int.MaxValue is not a page multiple, so rounding down keeps the result at or below
             // it, for example 2147479552 with 4096-byte pages.
-            return roundDown(notMoreThanInt32Value, Environment.SystemPageSize);
+            return RoundDown(notMoreThanInt32Value, Environment.SystemPageSize);
         }
 
         /// <summary>
@@ -199,7 +198,7 @@ namespace Minoza.FileAccess.FreedomFile.X3FileAdapter
             throw new ArgumentException("Unknown section GUID");
         }
 
-        private static long roundDown(long number, long multiple)
+        private static long RoundDown(long number, long multiple)
         {
             // For negative numbers this rounds toward negative infinity, because integer division
             // on its own truncates toward zero.

@@ -57,7 +57,7 @@ namespace Minoza.FileAccess.FreedomFile.X3FileAdapter
         }
 
         /// <summary>
-        /// Dispose current X3FileAdopter.
+        /// Dispose current X3FileAdapter.
         /// </summary>
         public void Dispose()
         {
@@ -158,7 +158,7 @@ namespace Minoza.FileAccess.FreedomFile.X3FileAdapter
                 case ".odat_temp":
                     // Both data extensions go through the copy path, so the destination must not
                     // already exist.
-                    SavaDataFile(dataSection, x3SetupSection, path);
+                    SaveDataFile(dataSection, x3SetupSection, path);
                     break;
                 default:
                     throw new NotSupportedException($"Current extension type {Path.GetExtension(path)} is not supported.");
@@ -196,8 +196,8 @@ namespace Minoza.FileAccess.FreedomFile.X3FileAdapter
                 var setup = file.ReadPreview(path);
                 if (setup == null)
                 {
-                    var setupFromfile = file.ReadSetup(path);
-                    if(setupFromfile.Business == null || setupFromfile.Model == null)
+                    var setupFromFile = file.ReadSetup(path);
+                    if(setupFromFile.Business == null || setupFromFile.Model == null)
                     {
                         var openResult = FileAccessHelper.GetEmptyOpenResults();
                         openResult.OpenError.Add(FileErrorType.InvalidSetup);
@@ -206,7 +206,7 @@ namespace Minoza.FileAccess.FreedomFile.X3FileAdapter
                         return;
                     }
 
-                    previewSection.SetFilePreviewInformation(setupFromfile.Business, setupFromfile.Model);
+                    previewSection.SetFilePreviewInformation(setupFromFile.Business, setupFromFile.Model);
                     return;
                 }
 
@@ -267,7 +267,7 @@ namespace Minoza.FileAccess.FreedomFile.X3FileAdapter
             CloseDataFile();
         }
 
-        private void SavaDataFile(X3DataSection x3DataSection, X3SetupSection x3SetupSection, string saveDestinationFullPath)
+        private void SaveDataFile(X3DataSection x3DataSection, X3SetupSection x3SetupSection, string saveDestinationFullPath)
         {
             // The path is captured before closing because CloseFile sets the helper's file to
             // null. Without an open data file there is nothing to save.
@@ -275,7 +275,7 @@ namespace Minoza.FileAccess.FreedomFile.X3FileAdapter
             var sourceFileFullPath = _rawCycleDataFileHelper.CurrentFile.Path;
             SaveDataFilePreconditions(x3DataSection, x3SetupSection, out File.Setup setup);
 
-            using (FreedomFileAccess.DiagnosticInstance.Scope("Save the data sections into the following file by FreedomFileAccess : " + saveDestinationFullPath, nameof(SavaDataFile)))
+            using (FreedomFileAccess.DiagnosticInstance.Scope("Save the data sections into the following file by FreedomFileAccess : " + saveDestinationFullPath, nameof(SaveDataFile)))
             {
                 var currentFile = new File();
 
@@ -309,13 +309,13 @@ namespace Minoza.FileAccess.FreedomFile.X3FileAdapter
 
         private void OpenExistingDataFile(X3DataSection x3DataSection, string fullPath)
         {
-            ValidateAllSectionHasBeenRed(x3DataSection);
+            ValidateAllSectionsHaveBeenRead(x3DataSection);
             CloseDataFile();
             _rawCycleDataFileHelper.OpenFile(fullPath, FileMode.Open, x3DataSection);
         }
 
 
-        private void ValidateAllSectionHasBeenRed(X3DataSection x3DataSection)
+        private void ValidateAllSectionsHaveBeenRead(X3DataSection x3DataSection)
         {
             var setupSection = (X3SetupSection)_x3FileSectionCollection.FindSetupSection();
             setupSection.BusinessSetup.ThrowIfNull("use ReadSetup method before trying to open data file and return if you have an invalid setup.");

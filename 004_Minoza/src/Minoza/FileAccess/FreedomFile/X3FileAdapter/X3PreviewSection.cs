@@ -42,7 +42,7 @@ namespace Minoza.FileAccess.FreedomFile.X3FileAdapter
             // The error is reported and the preview is left as it was.
             if (businessSetup == null || modelSetup == null)
             {
-                FileAccessHelper.InvokeFileError(FileErrorType.InvalidSetup, new Exception(("Business section or model section is null. It is not possible to generate a preview.")));
+                FileAccessHelper.InvokeFileError(FileErrorType.InvalidSetup, new Exception("Business section or model section is null. It is not possible to generate a preview."));
                 return;
             }
 
