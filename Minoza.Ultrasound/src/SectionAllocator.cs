@@ -105,19 +105,19 @@ namespace Minoza.Ultrasound
             cacheSize = Math.Max(cacheSize, Environment.SystemPageSize);
             // Caps the size to Int32.MaxValue, which is then rounded down to a page multiple.
             cacheSize = Math.Min(cacheSize, int.MaxValue);
-            cacheSize = roundDown(cacheSize, Environment.SystemPageSize);
+            cacheSize = RoundDown(cacheSize, Environment.SystemPageSize);
             return cacheSize;
         }
 
         /// Integral rounding functions
-        private static long roundDown(long number, long multiple)
+        private static long RoundDown(long number, long multiple)
         {
             // For negative numbers this rounds toward negative infinity rather than toward zero;
             // for -5 with multiple 4 it gives -8.
             return number >= 0 ? number / multiple * multiple : (number - multiple + 1) / multiple * multiple;
         }
 
-        private static long roundUp(long number, long multiple)
+        private static long RoundUp(long number, long multiple)
         {
             return number >= 0 ? (number + multiple - 1) / multiple * multiple : number / multiple * multiple;
         }
