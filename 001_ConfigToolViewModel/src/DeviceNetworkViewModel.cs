@@ -95,13 +95,13 @@ namespace ConfigToolViewModel
         /// </summary>
         public void UpdateActiveDevices()
         {
-            UIDispatcher.Dispatch((Action)delegate
+            UIDispatcher.Dispatch(delegate
             {
                 this.ActiveDevices.Clear();
             });
             if (ActiveAdapter != null && connectedDevices.TryGetValue(ActiveAdapter, out ObservableCollection<DeviceModel> devModels))
             {
-                for (int i = 0; i < devModels.Count; i++) { UIDispatcher.Dispatch((Action)delegate { this.ActiveDevices.Add(devModels[i]); }); }
+                for (int i = 0; i < devModels.Count; i++) { UIDispatcher.Dispatch(delegate { this.ActiveDevices.Add(devModels[i]); }); }
             }
         }
 

@@ -51,7 +51,7 @@ namespace ConfigToolViewModel.Command
                 DeviceNetworkViewModel.Logger.AppendEntry("Applying changes...", LogEntryModel.LogSeverity.INFO);
                 DeviceNetworkViewModel.ActionNameInProgress = "Applying changes...";
 
-                var worker = (sender as BackgroundWorker);
+                var worker = sender as BackgroundWorker;
                 worker.ReportProgress(10);
 
                 // The adapter is re-addressed only when the chosen address changed or its current
@@ -87,7 +87,7 @@ namespace ConfigToolViewModel.Command
             UIDispatcher.Dispatch(() =>
                 {
                     DeviceNetworkViewModel.IsActionInProgress = false;
-                    System.Windows.Input.CommandManager.InvalidateRequerySuggested();
+                    CommandManager.InvalidateRequerySuggested();
                 }
             );
         }
@@ -127,8 +127,8 @@ namespace ConfigToolViewModel.Command
         /// </summary>
         bool ICommand.CanExecute(object parameter)
         {
-            return ( !DeviceNetworkViewModel.IsActionInProgress && AdminUtilities.HasAdminRights()
-                && DeviceNetworkViewModel.ActiveAdapter != null && DeviceNetworkViewModel.ActiveAdapter.AddressToUseIsValid);
+            return !DeviceNetworkViewModel.IsActionInProgress && AdminUtilities.HasAdminRights()
+                && DeviceNetworkViewModel.ActiveAdapter != null && DeviceNetworkViewModel.ActiveAdapter.AddressToUseIsValid;
         }
     }
 }

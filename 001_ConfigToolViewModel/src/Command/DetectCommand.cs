@@ -40,11 +40,11 @@ namespace ConfigToolViewModel.Command
                 DeviceNetworkViewModel.Logger.AppendEntry("Detection failed. \"" + exception.Message + "\"", LogEntryModel.LogSeverity.ERROR);
             }
 
-            // DiscoverAllDevices leaves the flag set when no adapter is up.
+            // DiscoverAllDevices leaves the flag set when it throws.
             UIDispatcher.Dispatch(() =>
                 {
                     DeviceNetworkViewModel.IsActionInProgress = false;
-                    System.Windows.Input.CommandManager.InvalidateRequerySuggested();
+                    CommandManager.InvalidateRequerySuggested();
                 }
             );
         }

@@ -44,7 +44,7 @@ namespace ConfigToolViewModel.Command
 
             // Asks WPF to re-query CanExecute now, so bound buttons disable at once instead of on
             // the next input event.
-            System.Windows.Input.CommandManager.InvalidateRequerySuggested();
+            CommandManager.InvalidateRequerySuggested();
         }
 
         void Worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -61,7 +61,7 @@ namespace ConfigToolViewModel.Command
             DeviceNetworkViewModel.ActionNameInProgress = "Testing...";
             DeviceNetworkViewModel.Logger.AppendEntry("Testing...", LogEntryModel.LogSeverity.INFO);
 
-            var worker = (sender as BackgroundWorker);
+            var worker = sender as BackgroundWorker;
             worker.ReportProgress(10);
             try
             {
@@ -113,7 +113,7 @@ namespace ConfigToolViewModel.Command
             UIDispatcher.Dispatch(() =>
                 {
                     DeviceNetworkViewModel.IsActionInProgress = false;
-                    System.Windows.Input.CommandManager.InvalidateRequerySuggested();
+                    CommandManager.InvalidateRequerySuggested();
                 }
             );
         }
@@ -288,9 +288,8 @@ namespace ConfigToolViewModel.Command
 
             DeviceNetworkViewModel.Logger.AppendEntry("MTU of adapter \"" + adapterIp + "\" is " + mtu.ToString(), LogEntryModel.LogSeverity.INFO);
 
-            // 9000 matches DeviceModel.JUMBO_MTU_BYTE_SIZE, and an MTU of exactly 9000 does not
-            // warn.
-            if (mtu < 9000)
+            // An MTU of exactly JUMBO_MTU_BYTE_SIZE does not warn.
+            if (mtu < DeviceModel.JUMBO_MTU_BYTE_SIZE)
             {
                 DeviceNetworkViewModel.Logger.AppendEntry("MTU of adapter \"" + adapterIp + "\" is " + mtu.ToString() + " and must be greater than 9000B", LogEntryModel.LogSeverity.WARN);
             }

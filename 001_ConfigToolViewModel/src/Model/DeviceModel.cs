@@ -167,7 +167,7 @@ namespace ConfigToolViewModel.Model
         }
         #endregion
 
-        #region Public mehtods
+        #region Public methods
         public void Dispose()
         {
             // The model owns the device: disposing it releases the device.

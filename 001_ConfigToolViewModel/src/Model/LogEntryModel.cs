@@ -8,7 +8,7 @@ namespace ConfigToolViewModel.Model
     public class LogEntryModel:INotifyPropertyChanged
     {
         /// <summary>
-        /// Sime declaration of the different severity possible
+        /// Simple declaration of the different severity possible
         /// </summary>
         public enum LogSeverity { INFO, WARN, ERROR, GOOD };
 

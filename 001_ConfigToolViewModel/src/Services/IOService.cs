@@ -22,7 +22,7 @@ namespace ConfigToolViewModel.Services
                 // time.
                 saveFileDialog.FileName = "ConfigToolLogs_" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss tt");
                 saveFileDialog.Filter = "Log file| *.txt";
-                saveFileDialog.InitialDirectory = System.IO.Directory.GetCurrentDirectory();
+                saveFileDialog.InitialDirectory = Directory.GetCurrentDirectory();
                 saveFileDialog.Title = "Saving ConfigToolLogs";
             }
 

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using System.Text;
 using System.Threading.Tasks;
 
 namespace ConfigToolViewModel.Services
@@ -169,10 +168,9 @@ namespace ConfigToolViewModel.Services
 
                 if (result.status != IAcquisition.WaitForDataResult.Status.STATUS_DATA_READY)
                 {
-                    var resultErrorStr = new StringBuilder();
-                    resultErrorStr.Append("Error during data acquisition. \"" + result.status.ToString() + "\".");
+                    var resultError = "Error during data acquisition. \"" + result.status.ToString() + "\".";
                     result.Dispose();
-                    throw new Exception(resultErrorStr.ToString());
+                    throw new Exception(resultError);
                 }
                 result.Dispose();
 
@@ -187,7 +185,7 @@ namespace ConfigToolViewModel.Services
             return throughput;
         }
 
-        public static List<ICycleData> GetDataDuringPeriod(IAcquisition acquisition, TimeSpan timeoutMilliseconds)
+        public static List<ICycleData> GetDataDuringPeriod(IAcquisition acquisition, TimeSpan period)
         {
             acquisition.Start();
             Stopwatch chrono = new Stopwatch();
@@ -199,19 +197,18 @@ namespace ConfigToolViewModel.Services
 
                 if (result.status != IAcquisition.WaitForDataResultEx.Status.STATUS_DATA_READY)
                 {
-                    var resultErrorStr = new StringBuilder();
-                    resultErrorStr.Append("Error during data acquisition. \"" + result.status.ToString() + "\".");
+                    var resultError = "Error during data acquisition. \"" + result.status.ToString() + "\".";
                     result.Dispose();
                     // The acquisition is stopped and disposed here only on failure; on success the
                     // caller keeps ownership.
                     StopAcquisition(acquisition);
                     acquisition.Dispose();
-                    throw new Exception(resultErrorStr.ToString());
+                    throw new Exception(resultError);
                 }
 
                 cycles.Add(result.cycleData);
 
-                if (chrono.ElapsedMilliseconds >= timeoutMilliseconds.TotalMilliseconds)
+                if (chrono.ElapsedMilliseconds >= period.TotalMilliseconds)
                 {
                     break;
                 }
@@ -302,12 +299,10 @@ namespace ConfigToolViewModel.Services
                     var parentIndex = component[i];
                     var deviceIndex = component[i + 1];
 
-                    var parentDictionnary = new KeyValuePair<int, int>(parentIndex, deviceIndex);
-                    var parentSerialNumberDictionary = new KeyValuePair<string, string>(
-                        devices[parentDictionnary.Key].GetInfo().GetSerialNumber(),
-                        devices[parentDictionnary.Value].GetInfo().GetSerialNumber()
+                    componentParentsChain.Add(
+                        devices[parentIndex].GetInfo().GetSerialNumber(),
+                        devices[deviceIndex].GetInfo().GetSerialNumber()
                     );
-                    componentParentsChain.Add(parentSerialNumberDictionary.Key, parentSerialNumberDictionary.Value);
                 }
                 componentParentsChain.Add(
                     devices[component.Last()].GetInfo().GetSerialNumber(),
@@ -363,19 +358,17 @@ namespace ConfigToolViewModel.Services
             acquisition.SetRate(1000);
             acquisition.ApplyConfiguration();
             var data = new List<ICycleData>();
+            // Data counts as arriving only if some cycles come in within one second. On timeout
+            // the acquisition is stopped and the task awaited, so the caller may dispose the
+            // acquisition.
+            var task = Task.Run(() => data = GetData(acquisition, maxNbCyclesToAcquire));
+            if (!task.Wait(timeOutThreshold))
             {
-                // Data counts as arriving only if some cycles come in within one second. On
-                // timeout the acquisition is stopped and the task awaited, so the caller may
-                // dispose the acquisition.
-                var task = Task.Run(() => data = GetData(acquisition, maxNbCyclesToAcquire));
-                if (!task.Wait(timeOutThreshold))
-                {
-                    StopAcquisition(acquisition);
-                    task.Wait();
-                    return false;
-                }
-                return data.Count > 0;
+                StopAcquisition(acquisition);
+                task.Wait();
+                return false;
             }
+            return data.Count > 0;
         }
 
         public static void StopAcquisition(IAcquisition acquisition)

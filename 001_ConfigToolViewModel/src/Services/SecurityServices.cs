@@ -263,7 +263,6 @@ namespace ConfigToolViewModel.Services
         {
             Type type = Type.GetTypeFromProgID("HNetCfg.FwPolicy2");
             NetFwTypeLib.INetFwPolicy2 fwPolicy2 = (NetFwTypeLib.INetFwPolicy2)Activator.CreateInstance(type);
-            int curProfiles = fwPolicy2.CurrentProfileTypes;
             List<FirewallRule> rules = new List<FirewallRule>();
             foreach (NetFwTypeLib.INetFwRule rule in fwPolicy2.Rules)
             {
